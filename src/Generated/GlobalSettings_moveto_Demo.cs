@@ -6,7 +6,6 @@ using System.Security.Cryptography;
 using Eco;
 using Eco.ObjectImplementation;
 using Eco.ObjectRepresentation;
-using Eco.PersistenceMapperInterfaces;
 using Eco.Services;
 using Eco.UmlCodeAttributes;
 namespace AppCompleteGeneric

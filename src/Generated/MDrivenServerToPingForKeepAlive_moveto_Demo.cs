@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using Eco;
 using Eco.ObjectImplementation;
 using Eco.ObjectRepresentation;
-using Eco.PersistenceMapperInterfaces;
 using Eco.Services;
 using Eco.UmlCodeAttributes;
 namespace AppCompleteGeneric

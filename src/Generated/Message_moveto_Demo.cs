@@ -5,7 +5,6 @@ using System.ComponentModel;
 using Eco;
 using Eco.ObjectImplementation;
 using Eco.ObjectRepresentation;
-using Eco.PersistenceMapperInterfaces;
 using Eco.Services;
 using Eco.UmlCodeAttributes;
 namespace AppCompleteGeneric

@@ -5,7 +5,7 @@ namespace AppCompleteGeneric
     using Eco.ObjectRepresentation;
     using Eco.UmlCodeAttributes;
     using Eco.UmlRt;
-    using AppCompleteGenericPackage;
+    using static AppCompleteGenericPackage;
     
     
     /// <summary>

@@ -6,7 +6,7 @@ namespace AppCompleteGeneric
     using Eco.ObjectRepresentation;
     using Eco.UmlCodeAttributes;
     using Eco.UmlRt;
-    using AppCompleteGenericPackage;
+    using static AppCompleteGenericPackage;
     
     /// <summary>
     /// UMLElement class PreserveAttribute
