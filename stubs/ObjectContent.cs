@@ -158,7 +158,7 @@ namespace Eco.ObjectImplementation
             else if (ClassMeta.Tag(method, "Eco.IsTrigger") == "True")
             {
                 var transition = Transition(name) ?? throw new InvalidOperationException(name + " can not be triggered in state " + Get(meta.StateMember));
-                set_MemberByIndex_OfflineAware(meta.StateMember.Index, (string)transition.Attribute("Target"), meta.StateMember.Property.Name);
+                Store(meta.StateMember, (string)transition.Attribute("Target"));
             }
             else
                 throw new InvalidOperationException(name + " is neither a trigger nor has a body");

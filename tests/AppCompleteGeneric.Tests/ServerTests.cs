@@ -11,8 +11,6 @@ namespace AppCompleteGeneric.Tests
         [Fact]
         public void AQueuedJobIsShownAndAnsweredOnce()
         {
-            for (var queued = ServerSideViewModel.PeekRunAsapInfo(); queued != ""; queued = ServerSideViewModel.PeekRunAsapInfo())
-                new ServerSideViewModel { Name = queued }.ReturnRunAsapInfoAndReset();
             var job = new ServerSideViewModel(Spaces.NewSpace()) { Name = "NightlyExport" };
             Assert.False(job.ReturnRunAsapInfoAndReset());
 
