@@ -433,7 +433,7 @@ namespace AppCompleteGenericCommon {
 			if (targetfilename.ToLower().EndsWith("web.config")) { //if web is changed the site will be restarted - no need for file deployment then
 				success = "Replacing web.config will restart system - so we check content to avoid doing this if not needed";
 				var newFile = File.ReadAllText(f);
-				var oldFile = File.ReadAllText(targetfilename);
+				var oldFile = File.Exists(targetfilename) ? File.ReadAllText(targetfilename) : null;
 				if (newFile.CompareTo(oldFile) == 0) {
 					success += "\r\nweb.config was found to be unchanged so not replaced";
                     return false;

@@ -115,7 +115,7 @@ namespace AppCompleteGeneric
     }
 
     static string _TwoFactorUploadCodeOld = "";
-    static string _TwoFactorUploadCode = "9 1 1 9";
+    static string _TwoFactorUploadCode = "";
     static DateTime _TwoFactorUploadCodeTime = DateTime.Now.AddMinutes(-5);
     static RandomNumberGenerator _Random = RandomNumberGenerator.Create();
 

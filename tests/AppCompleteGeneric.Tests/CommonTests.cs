@@ -217,6 +217,7 @@ namespace AppCompleteGeneric.Tests
             var source = InFolder("source");
             var target = InFolder("target");
             Directory.CreateDirectory(Path.Combine(source, "bin"));
+            Directory.CreateDirectory(Path.Combine(source, "area"));
             Directory.CreateDirectory(target);
             File.WriteAllText(Path.Combine(source, "bin", "new.dll"), "new");
             File.WriteAllText(Path.Combine(source, "older.txt"), "source");
@@ -224,6 +225,7 @@ namespace AppCompleteGeneric.Tests
             File.SetLastWriteTimeUtc(Path.Combine(source, "older.txt"), DateTime.UtcNow.AddDays(-1));
             File.WriteAllText(Path.Combine(source, "web.config"), "<configuration/>");
             File.WriteAllText(Path.Combine(target, "web.config"), "<configuration/>");
+            File.WriteAllText(Path.Combine(source, "area", "web.config"), "<area/>");
             var webConfigTime = File.GetLastWriteTimeUtc(Path.Combine(target, "web.config"));
             File.WriteAllText(Path.Combine(source, "gone.txt.delete"), "");
             File.WriteAllText(Path.Combine(target, "gone.txt"), "old");
@@ -235,6 +237,7 @@ namespace AppCompleteGeneric.Tests
             Assert.False(File.Exists(Path.Combine(target, "gone.txt")));
             Assert.Equal(webConfigTime, File.GetLastWriteTimeUtc(Path.Combine(target, "web.config")));
             Assert.Contains(info, i => i.Contains("web.config was found to be unchanged"));
+            Assert.Equal("<area/>", File.ReadAllText(Path.Combine(target, "area", "web.config")));
             Assert.Contains(info, i => i.StartsWith("Skipped(not newer)"));
         }
 

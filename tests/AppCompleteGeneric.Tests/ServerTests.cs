@@ -31,6 +31,7 @@ namespace AppCompleteGeneric.Tests
         public void TwoFactorCodeIsKeptForTwoMinutesAndCheckedWithOrWithoutSpaces()
         {
             var settings = new GlobalSettings(Spaces.NewSpace());
+            Assert.False(settings.TwoFactorCodeCheck("9 1 1 9"));
             settings.TwoFactorCodeForceNewCode();
             var code = settings.TwoFactorCodeGet();
             Assert.Matches(@"^\d \d \d \d$", code);
