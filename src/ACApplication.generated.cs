@@ -42,11 +42,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (System.Nullable<bool>)this.eco_Content.get_MemberByIndex_OfflineAware(3, typeof(System.Nullable<bool>));
+            return (System.Nullable<bool>)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.EmailHostSSL, typeof(System.Nullable<bool>));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(3, value, "EmailHostSSL");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.EmailHostSSL, value, "EmailHostSSL");
          }
       }
       
@@ -58,11 +58,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (ConnectionType)this.eco_Content.get_MemberByIndex_OfflineAware(4, typeof(ConnectionType));
+            return (ConnectionType)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ConnectionType, typeof(ConnectionType));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(4, value, "ConnectionType");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ConnectionType, value, "ConnectionType");
          }
       }
       
@@ -72,11 +72,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (System.Nullable<bool>)this.eco_Content.get_MemberByIndex_OfflineAware(5, typeof(System.Nullable<bool>));
+            return (System.Nullable<bool>)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.EmailUseDefaultCredentials, typeof(System.Nullable<bool>));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(5, value, "EmailUseDefaultCredentials");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.EmailUseDefaultCredentials, value, "EmailUseDefaultCredentials");
          }
       }
       
@@ -87,11 +87,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(6, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.MasterWhenSlaveAppSlot, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(6, value, "MasterWhenSlaveAppSlot");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.MasterWhenSlaveAppSlot, value, "MasterWhenSlaveAppSlot");
          }
       }
       
@@ -102,11 +102,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(7, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.EmailHost, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(7, value, "EmailHost");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.EmailHost, value, "EmailHost");
          }
       }
       
@@ -117,11 +117,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(8, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.MasterWhenSlaveUser, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(8, value, "MasterWhenSlaveUser");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.MasterWhenSlaveUser, value, "MasterWhenSlaveUser");
          }
       }
       
@@ -132,11 +132,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(9, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.EmailHostPWD, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(9, value, "EmailHostPWD");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.EmailHostPWD, value, "EmailHostPWD");
          }
       }
       
@@ -147,11 +147,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(10, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.SharedSecret, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(10, value, "SharedSecret");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.SharedSecret, value, "SharedSecret");
          }
       }
       
@@ -162,11 +162,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (bool)this.eco_Content.get_MemberByIndex_OfflineAware(11, typeof(bool));
+            return (bool)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.CacheInvalidationEnabled, typeof(bool));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(11, value, "CacheInvalidationEnabled");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.CacheInvalidationEnabled, value, "CacheInvalidationEnabled");
          }
       }
       
@@ -178,11 +178,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(12, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.AlternateConnectionString, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(12, value, "AlternateConnectionString");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.AlternateConnectionString, value, "AlternateConnectionString");
          }
       }
       
@@ -195,11 +195,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (byte[])this.eco_Content.get_MemberByIndex_OfflineAware(13, typeof(byte[]));
+            return (byte[])this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ModlrFileToCreateVersionFrom, typeof(byte[]));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(13, value, "ModlrFileToCreateVersionFrom");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ModlrFileToCreateVersionFrom, value, "ModlrFileToCreateVersionFrom");
          }
       }
       
@@ -210,11 +210,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(14, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.MasterWhenSlavePWD, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(14, value, "MasterWhenSlavePWD");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.MasterWhenSlavePWD, value, "MasterWhenSlavePWD");
          }
       }
       
@@ -227,11 +227,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(15, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Variables, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(15, value, "Variables");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Variables, value, "Variables");
          }
       }
       
@@ -242,11 +242,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(16, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.EmailFromPresentation, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(16, value, "EmailFromPresentation");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.EmailFromPresentation, value, "EmailFromPresentation");
          }
       }
       
@@ -256,11 +256,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (System.Nullable<int>)this.eco_Content.get_MemberByIndex_OfflineAware(17, typeof(System.Nullable<int>));
+            return (System.Nullable<int>)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.MasterQueueLengthInDays, typeof(System.Nullable<int>));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(17, value, "MasterQueueLengthInDays");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.MasterQueueLengthInDays, value, "MasterQueueLengthInDays");
          }
       }
 
@@ -284,11 +284,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(18, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Name, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(18, value, "Name");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Name, value, "Name");
          }
       }
       
@@ -299,11 +299,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(19, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.MasterWhenSlaveURL, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(19, value, "MasterWhenSlaveURL");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.MasterWhenSlaveURL, value, "MasterWhenSlaveURL");
          }
       }
       
@@ -315,11 +315,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (ServerMode)this.eco_Content.get_MemberByIndex_OfflineAware(20, typeof(ServerMode));
+            return (ServerMode)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ServerMode, typeof(ServerMode));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(20, value, "ServerMode");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ServerMode, value, "ServerMode");
          }
       }
       
@@ -329,11 +329,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (System.Nullable<int>)this.eco_Content.get_MemberByIndex_OfflineAware(21, typeof(System.Nullable<int>));
+            return (System.Nullable<int>)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.EmailHostPort, typeof(System.Nullable<int>));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(21, value, "EmailHostPort");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.EmailHostPort, value, "EmailHostPort");
          }
       }
       
@@ -344,11 +344,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (bool)this.eco_Content.get_MemberByIndex_OfflineAware(22, typeof(bool));
+            return (bool)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.VersioningCompatible, typeof(bool));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(22, value, "VersioningCompatible");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.VersioningCompatible, value, "VersioningCompatible");
          }
       }
 
@@ -373,11 +373,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(23, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.EmailFrom, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(23, value, "EmailFrom");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.EmailFrom, value, "EmailFrom");
          }
       }
       
@@ -388,7 +388,7 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(24, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.State, typeof(string));
          }
       }
       
@@ -398,11 +398,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(25, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.DatabaseIdentity, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(25, value, "DatabaseIdentity");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.DatabaseIdentity, value, "DatabaseIdentity");
          }
       }
 
@@ -429,11 +429,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(26, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.PreEAL, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(26, value, "PreEAL");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.PreEAL, value, "PreEAL");
          }
       }
 
@@ -458,11 +458,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(27, typeof(string));
+            return (string)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ScheduledClosingMessage, typeof(string));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(27, value, "ScheduledClosingMessage");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ScheduledClosingMessage, value, "ScheduledClosingMessage");
          }
       }
       
@@ -474,11 +474,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (int)this.eco_Content.get_MemberByIndex_OfflineAware(28, typeof(int));
+            return (int)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.VersioningKeepHistoryWeeks, typeof(int));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(28, value, "VersioningKeepHistoryWeeks");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.VersioningKeepHistoryWeeks, value, "VersioningKeepHistoryWeeks");
          }
       }
       
@@ -488,11 +488,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (System.Nullable<System.DateTime>)this.eco_Content.get_MemberByIndex_OfflineAware(29, typeof(System.Nullable<System.DateTime>));
+            return (System.Nullable<System.DateTime>)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ScheduledClosingTime, typeof(System.Nullable<System.DateTime>));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(29, value, "ScheduledClosingTime");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ScheduledClosingTime, value, "ScheduledClosingTime");
          }
       }
       
@@ -502,11 +502,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (bool)this.eco_Content.get_MemberByIndex_OfflineAware(30, typeof(bool));
+            return (bool)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.IsReversedDB, typeof(bool));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(30, value, "IsReversedDB");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.IsReversedDB, value, "IsReversedDB");
          }
       }
       
@@ -519,7 +519,7 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (IEcoList<XmlExportGroup>)this.eco_Content.get_MemberByIndex_OfflineAware(31, typeof(IEcoList<XmlExportGroup>));
+            return (IEcoList<XmlExportGroup>)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.XmlExportGroup, typeof(IEcoList<XmlExportGroup>));
          }
       }
       
@@ -531,11 +531,11 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (ACApplicationVersion)this.eco_Content.get_MemberByIndex_OfflineAware(32, typeof(ACApplicationVersion));
+            return (ACApplicationVersion)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.CurrentVersion, typeof(ACApplicationVersion));
          }
          set
          {
-            this.eco_Content.set_MemberByIndex_OfflineAware(32, value, "CurrentVersion");
+            this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.CurrentVersion, value, "CurrentVersion");
          }
       }
       
@@ -549,7 +549,7 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (IEcoList<ACApplicationVersion>)this.eco_Content.get_MemberByIndex_OfflineAware(33, typeof(IEcoList<ACApplicationVersion>));
+            return (IEcoList<ACApplicationVersion>)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ACApplicationVersion, typeof(IEcoList<ACApplicationVersion>));
          }
       }
       
@@ -562,7 +562,7 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (IEcoList<ServerSideViewModel>)this.eco_Content.get_MemberByIndex_OfflineAware(34, typeof(IEcoList<ServerSideViewModel>));
+            return (IEcoList<ServerSideViewModel>)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ServerSideViewModel, typeof(IEcoList<ServerSideViewModel>));
          }
       }
       
@@ -574,7 +574,7 @@ namespace AppCompleteGeneric
       {
          get
          {
-            return (IEcoList<MDrivenServerToPingForKeepAlive>)this.eco_Content.get_MemberByIndex_OfflineAware(35, typeof(IEcoList<MDrivenServerToPingForKeepAlive>));
+            return (IEcoList<MDrivenServerToPingForKeepAlive>)this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.MDrivenServerToPingForKeepAlive, typeof(IEcoList<MDrivenServerToPingForKeepAlive>));
          }
       }
       

@@ -145,11 +145,11 @@ namespace AppCompleteGeneric
         {
             get
             {
-                return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(3, typeof(string))));
+                return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.UploadedBy, typeof(string))));
             }
             set
             {
-                this.eco_Content.set_MemberByIndex_OfflineAware(3, value, "UploadedBy");
+                this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.UploadedBy, value, "UploadedBy");
             }
         }
         
@@ -188,11 +188,11 @@ namespace AppCompleteGeneric
         {
             get
             {
-                return ((byte[])(this.eco_Content.get_MemberByIndex_OfflineAware(4, typeof(byte[]))));
+                return ((byte[])(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ModlrFile, typeof(byte[]))));
             }
             set
             {
-                this.eco_Content.set_MemberByIndex_OfflineAware(4, value, "ModlrFile");
+                this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ModlrFile, value, "ModlrFile");
             }
         }
         
@@ -253,7 +253,7 @@ namespace AppCompleteGeneric
         {
             get
             {
-                return ((System.Nullable<int>)(this.eco_Content.get_MemberByIndex_OfflineAware(5, typeof(System.Nullable<int>))));
+                return ((System.Nullable<int>)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.VersionNumber, typeof(System.Nullable<int>))));
             }
         }
         
@@ -270,7 +270,7 @@ namespace AppCompleteGeneric
         {
             get
             {
-                return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(6, typeof(string))));
+                return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.State, typeof(string))));
             }
         }
         
@@ -287,11 +287,11 @@ namespace AppCompleteGeneric
         {
             get
             {
-                return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(7, typeof(string))));
+                return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.CodeDressingStatus, typeof(string))));
             }
             set
             {
-                this.eco_Content.set_MemberByIndex_OfflineAware(7, value, "CodeDressingStatus");
+                this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.CodeDressingStatus, value, "CodeDressingStatus");
             }
         }
         
@@ -352,11 +352,11 @@ namespace AppCompleteGeneric
         {
             get
             {
-                return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(8, typeof(string))));
+                return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ServerDBCreateAndEvolveLog, typeof(string))));
             }
             set
             {
-                this.eco_Content.set_MemberByIndex_OfflineAware(8, value, "ServerDBCreateAndEvolveLog");
+                this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ServerDBCreateAndEvolveLog, value, "ServerDBCreateAndEvolveLog");
             }
         }
         
@@ -393,11 +393,11 @@ namespace AppCompleteGeneric
         {
             get
             {
-                return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(9, typeof(string))));
+                return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ModelId, typeof(string))));
             }
             set
             {
-                this.eco_Content.set_MemberByIndex_OfflineAware(9, value, "ModelId");
+                this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ModelId, value, "ModelId");
             }
         }
         
@@ -453,7 +453,7 @@ namespace AppCompleteGeneric
         {
             get
             {
-                return ((IEcoList<AvailableViewModel>)(this.eco_Content.get_MemberByIndex_OfflineAware(10, typeof(IEcoList<AvailableViewModel>))));
+                return ((IEcoList<AvailableViewModel>)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.AvailableViewModel, typeof(IEcoList<AvailableViewModel>))));
             }
         }
         
@@ -468,11 +468,11 @@ namespace AppCompleteGeneric
         {
             get
             {
-                return ((ACApplication)(this.eco_Content.get_MemberByIndex_OfflineAware(11, typeof(ACApplication))));
+                return ((ACApplication)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ACApplication, typeof(ACApplication))));
             }
             set
             {
-                this.eco_Content.set_MemberByIndex_OfflineAware(11, value, "ACApplication");
+                this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ACApplication, value, "ACApplication");
             }
         }
     }

@@ -93,11 +93,11 @@ namespace AppCompleteGeneric
         {
             get
             {
-                return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(3, typeof(string))));
+                return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Name, typeof(string))));
             }
             set
             {
-                this.eco_Content.set_MemberByIndex_OfflineAware(3, value, "Name");
+                this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Name, value, "Name");
             }
         }
         
@@ -112,11 +112,11 @@ namespace AppCompleteGeneric
         {
             get
             {
-                return ((ACApplicationVersion)(this.eco_Content.get_MemberByIndex_OfflineAware(4, typeof(ACApplicationVersion))));
+                return ((ACApplicationVersion)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ACApplicationVersion, typeof(ACApplicationVersion))));
             }
             set
             {
-                this.eco_Content.set_MemberByIndex_OfflineAware(4, value, "ACApplicationVersion");
+                this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ACApplicationVersion, value, "ACApplicationVersion");
             }
         }
     }

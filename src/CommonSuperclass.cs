@@ -173,11 +173,11 @@ namespace AppCompleteGeneric
         {
             get
             {
-                return ((System.DateTime)(this.eco_Content.get_MemberByIndex_OfflineAware(0, typeof(System.DateTime))));
+                return ((System.DateTime)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Createtime, typeof(System.DateTime))));
             }
             set
             {
-                this.eco_Content.set_MemberByIndex_OfflineAware(0, value, "Createtime");
+                this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Createtime, value, "Createtime");
             }
         }
         
@@ -205,11 +205,11 @@ namespace AppCompleteGeneric
         {
             get
             {
-                return ((System.DateTime)(this.eco_Content.get_MemberByIndex_OfflineAware(1, typeof(System.DateTime))));
+                return ((System.DateTime)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Changetime, typeof(System.DateTime))));
             }
             set
             {
-                this.eco_Content.set_MemberByIndex_OfflineAware(1, value, "Changetime");
+                this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Changetime, value, "Changetime");
             }
         }
         
@@ -222,11 +222,11 @@ namespace AppCompleteGeneric
         {
             get
             {
-                return ((System.Guid)(this.eco_Content.get_MemberByIndex_OfflineAware(2, typeof(System.Guid))));
+                return ((System.Guid)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Guid, typeof(System.Guid))));
             }
             set
             {
-                this.eco_Content.set_MemberByIndex_OfflineAware(2, value, "Guid");
+                this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Guid, value, "Guid");
             }
         }
     }
