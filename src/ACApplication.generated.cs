@@ -274,8 +274,7 @@ namespace AppCompleteGeneric
 
       public bool StartApp_CanTrigger()
       {
-         object result = this.AsIObject().StateMachine.CanTrigger("StartApp");
-         return ((bool)(result));
+         return this.AsIObject().StateMachine.CanTrigger("StartApp");
       }
 
       [UmlElementAttribute(Id="708b6ad3-f6d6-4916-ab2c-737f437e1d93", Index=18)]
@@ -362,8 +361,7 @@ namespace AppCompleteGeneric
 
       public bool ReclaimAppContainer_CanTrigger()
       {
-         object result = this.AsIObject().StateMachine.CanTrigger("ReclaimAppContainer");
-         return ((bool)(result));
+         return this.AsIObject().StateMachine.CanTrigger("ReclaimAppContainer");
       }
       
       [UmlElementAttribute(Id="95b5540a-36e0-4936-ad6a-88f313c62032", Index=23)]
@@ -416,8 +414,7 @@ namespace AppCompleteGeneric
 
       public bool PauseApp_CanTrigger()
       {
-         object result = this.AsIObject().StateMachine.CanTrigger("PauseApp");
-         return ((bool)(result));
+         return this.AsIObject().StateMachine.CanTrigger("PauseApp");
       }
       
       [UmlElementAttribute(Id="b8a376b7-3f78-45a4-9da1-53dacb4ae5cc", Index=26)]
@@ -447,8 +444,7 @@ namespace AppCompleteGeneric
 
       public bool StopAndDestroyApp_CanTrigger()
       {
-         object result = this.AsIObject().StateMachine.CanTrigger("StopAndDestroyApp");
-         return ((bool)(result));
+         return this.AsIObject().StateMachine.CanTrigger("StopAndDestroyApp");
       }
       
       [UmlElementAttribute(Id="d26c511d-45c7-4094-a0b8-a3a684b21aba", Index=27)]

@@ -169,8 +169,7 @@ namespace AppCompleteGeneric
         
         public bool ServerHasUpdatedDatabase_CanTrigger()
         {
-            object result = this.AsIObject().StateMachine.CanTrigger("ServerHasUpdatedDatabase");
-            return ((bool)(result));
+            return this.AsIObject().StateMachine.CanTrigger("ServerHasUpdatedDatabase");
         }
         
         /// <summary>
@@ -212,8 +211,7 @@ namespace AppCompleteGeneric
         
         public bool EvolveModel_CanTrigger()
         {
-            object result = this.AsIObject().StateMachine.CanTrigger("EvolveModel");
-            return ((bool)(result));
+            return this.AsIObject().StateMachine.CanTrigger("EvolveModel");
         }
         
         /// <summary>
@@ -232,8 +230,7 @@ namespace AppCompleteGeneric
         
         public bool ReCreateDatabase_CanTrigger()
         {
-            object result = this.AsIObject().StateMachine.CanTrigger("ReCreateDatabase");
-            return ((bool)(result));
+            return this.AsIObject().StateMachine.CanTrigger("ReCreateDatabase");
         }
         
         /// <summary>
@@ -311,8 +308,7 @@ namespace AppCompleteGeneric
         
         public bool CheckModelSuccess_CanTrigger()
         {
-            object result = this.AsIObject().StateMachine.CanTrigger("CheckModelSuccess");
-            return ((bool)(result));
+            return this.AsIObject().StateMachine.CanTrigger("CheckModelSuccess");
         }
         
         /// <summary>
@@ -331,8 +327,7 @@ namespace AppCompleteGeneric
         
         public bool CheckModelFailed_CanTrigger()
         {
-            object result = this.AsIObject().StateMachine.CanTrigger("CheckModelFailed");
-            return ((bool)(result));
+            return this.AsIObject().StateMachine.CanTrigger("CheckModelFailed");
         }
         
         /// <summary>
@@ -376,8 +371,7 @@ namespace AppCompleteGeneric
         
         public bool EvolveFailed_CanTrigger()
         {
-            object result = this.AsIObject().StateMachine.CanTrigger("EvolveFailed");
-            return ((bool)(result));
+            return this.AsIObject().StateMachine.CanTrigger("EvolveFailed");
         }
         
         /// <summary>
@@ -417,8 +411,7 @@ namespace AppCompleteGeneric
         
         public bool EvolveSuccess_CanTrigger()
         {
-            object result = this.AsIObject().StateMachine.CanTrigger("EvolveSuccess");
-            return ((bool)(result));
+            return this.AsIObject().StateMachine.CanTrigger("EvolveSuccess");
         }
         
         /// <summary>
@@ -437,8 +430,7 @@ namespace AppCompleteGeneric
         
         public bool CheckModel_CanTrigger()
         {
-            object result = this.AsIObject().StateMachine.CanTrigger("CheckModel");
-            return ((bool)(result));
+            return this.AsIObject().StateMachine.CanTrigger("CheckModel");
         }
         
         /// <summary>

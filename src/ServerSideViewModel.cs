@@ -136,7 +136,7 @@ namespace AppCompleteGeneric
         return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Variables, typeof(string))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Variables, ((object)(value)), "Variables");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Variables, value, "Variables");
       }
     }
 
@@ -147,7 +147,7 @@ namespace AppCompleteGeneric
         return ((System.Nullable<System.Int32>)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.MaxAnswers, typeof(System.Nullable<System.Int32>))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.MaxAnswers, ((object)(value)), "MaxAnswers");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.MaxAnswers, value, "MaxAnswers");
       }
     }
 
@@ -158,7 +158,7 @@ namespace AppCompleteGeneric
         return ((System.Nullable<System.DateTime>)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.LastExecutionWithThouch, typeof(System.Nullable<System.DateTime>))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.LastExecutionWithThouch, ((object)(value)), "LastExecutionWithThouch");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.LastExecutionWithThouch, value, "LastExecutionWithThouch");
       }
     }
 
@@ -169,7 +169,7 @@ namespace AppCompleteGeneric
         return ((System.Nullable<System.DateTime>)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.LastExecution, typeof(System.Nullable<System.DateTime>))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.LastExecution, ((object)(value)), "LastExecution");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.LastExecution, value, "LastExecution");
       }
     }
 
@@ -180,7 +180,7 @@ namespace AppCompleteGeneric
         return ((bool)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.CachedAndAutoUpdated, typeof(bool))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.CachedAndAutoUpdated, ((object)(value)), "CachedAndAutoUpdated");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.CachedAndAutoUpdated, value, "CachedAndAutoUpdated");
       }
     }
 
@@ -191,7 +191,7 @@ namespace AppCompleteGeneric
         return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.PreEAL, typeof(string))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.PreEAL, ((object)(value)), "PreEAL");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.PreEAL, value, "PreEAL");
       }
     }
 
@@ -202,7 +202,7 @@ namespace AppCompleteGeneric
         return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Name, typeof(string))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Name, ((object)(value)), "Name");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Name, value, "Name");
       }
     }
 
@@ -213,7 +213,7 @@ namespace AppCompleteGeneric
         return ((System.Nullable<System.Int32>)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.LastThouchedCount, typeof(System.Nullable<System.Int32>))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.LastThouchedCount, ((object)(value)), "LastThouchedCount");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.LastThouchedCount, value, "LastThouchedCount");
       }
     }
 
@@ -224,7 +224,7 @@ namespace AppCompleteGeneric
         return ((System.Nullable<System.Int32>)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Interval, typeof(System.Nullable<System.Int32>))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Interval, ((object)(value)), "Interval");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Interval, value, "Interval");
       }
     }
 
@@ -235,7 +235,7 @@ namespace AppCompleteGeneric
         return ((bool)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Blocking, typeof(bool))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Blocking, ((object)(value)), "Blocking");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Blocking, value, "Blocking");
       }
     }
 
@@ -246,7 +246,7 @@ namespace AppCompleteGeneric
         return ((System.Nullable<System.TimeSpan>)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.LastExecutionLength, typeof(System.Nullable<System.TimeSpan>))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.LastExecutionLength, ((object)(value)), "LastExecutionLength");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.LastExecutionLength, value, "LastExecutionLength");
       }
     }
 
@@ -257,7 +257,7 @@ namespace AppCompleteGeneric
         return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Ocl, typeof(string))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Ocl, ((object)(value)), "Ocl");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Ocl, value, "Ocl");
       }
     }
 
@@ -268,7 +268,7 @@ namespace AppCompleteGeneric
         return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.OclText, typeof(string))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.OclText, ((object)(value)), "OclText");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.OclText, value, "OclText");
       }
     }
 
@@ -292,7 +292,7 @@ namespace AppCompleteGeneric
         return ((ACApplication)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ACApplication, typeof(ACApplication))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ACApplication, ((object)(value)), "ACApplication");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ACApplication, value, "ACApplication");
       }
     }
     #endregion

@@ -64,7 +64,7 @@ namespace AppCompleteGeneric
         return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Expression, typeof(string))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Expression, ((object)(value)), "Expression");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Expression, value, "Expression");
       }
     }
 
@@ -80,7 +80,7 @@ namespace AppCompleteGeneric
         return ((XmlExportGroup)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.XmlExportGroup, typeof(XmlExportGroup))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.XmlExportGroup, ((object)(value)), "XmlExportGroup");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.XmlExportGroup, value, "XmlExportGroup");
       }
     }
     #endregion

@@ -63,7 +63,7 @@ namespace AppCompleteGeneric
         return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Name, typeof(string))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Name, ((object)(value)), "Name");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.Name, value, "Name");
       }
     }
 
@@ -74,7 +74,7 @@ namespace AppCompleteGeneric
         return ((string)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.IdentityKeyName, typeof(string))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.IdentityKeyName, ((object)(value)), "IdentityKeyName");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.IdentityKeyName, value, "IdentityKeyName");
       }
     }
 
@@ -103,7 +103,7 @@ namespace AppCompleteGeneric
         return ((ACApplication)(this.eco_Content.get_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ACApplication, typeof(ACApplication))));
       }
       set {
-        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ACApplication, ((object)(value)), "ACApplication");
+        this.eco_Content.set_MemberByIndex_OfflineAware(Eco_LoopbackIndices.ACApplication, value, "ACApplication");
       }
     }
     #endregion
