@@ -40,7 +40,7 @@ public static Eco.UmlRt.IStateName NeverStarted = new Eco.ObjectImplementation.S
 
 
         var all = Eco.Services.EcoServiceHelper.GetEcoService<Eco.Services.IExtentService>(adminEcoSpace).AllInstances<ACApplication>();
-        var rv = all.Where((app) => app.DatabaseIdentity==AppCompleteGenericCommon.Common.GetDBIdentityString(databaseIdentity) ).Select((app) => app)
+        var rv = all.Where((app) => app.DatabaseIdentity==AppCompleteGenericCommon.Common.GetDBIdentityString(databaseIdentity) )
          .FirstOrDefault();
 
         return rv;
@@ -52,8 +52,8 @@ public static Eco.UmlRt.IStateName NeverStarted = new Eco.ObjectImplementation.S
         var app = GetFromDatabaseIdentity(ecoSpace, databaseIdentity);
         if (app!=null)
         {
-          var versions = app.ACApplicationVersion.Where((xx)=>xx.State==AppCompleteGeneric.ACApplicationVersion.Eco_StateMachineConsts.RequestServerCreateDatabase.Name 
-            || xx.State==AppCompleteGeneric.ACApplicationVersion.Eco_StateMachineConsts.RequestServerEvolveModel.Name).ToArray();
+          var versions = app.ACApplicationVersion.Where((version)=>version.State==AppCompleteGeneric.ACApplicationVersion.Eco_StateMachineConsts.RequestServerCreateDatabase.Name 
+            || version.State==AppCompleteGeneric.ACApplicationVersion.Eco_StateMachineConsts.RequestServerEvolveModel.Name).ToArray();
           if (versions.Count()>0)
             return versions[0];
           else
@@ -95,10 +95,10 @@ public static Eco.UmlRt.IStateName NeverStarted = new Eco.ObjectImplementation.S
           rv += this.CurrentVersion.ModelId + ":LeanVM1";
         }
 
-        System.Security.Cryptography.SHA1CryptoServiceProvider md5Obj = new System.Security.Cryptography.SHA1CryptoServiceProvider();
+        System.Security.Cryptography.SHA1CryptoServiceProvider sha1 = new System.Security.Cryptography.SHA1CryptoServiceProvider();
 
 
-        byte[] bytecheckSum = md5Obj.ComputeHash(System.Text.Encoding.UTF8.GetBytes(rv));
+        byte[] bytecheckSum = sha1.ComputeHash(System.Text.Encoding.UTF8.GetBytes(rv));
 
         rv = Convert.ToBase64String(bytecheckSum);
 
