@@ -95,7 +95,7 @@ public static Eco.UmlRt.IStateName NeverStarted = new Eco.ObjectImplementation.S
           rv += this.CurrentVersion.ModelId + ":LeanVM1";
         }
 
-        System.Security.Cryptography.SHA1CryptoServiceProvider sha1 = new System.Security.Cryptography.SHA1CryptoServiceProvider();
+        using System.Security.Cryptography.SHA1CryptoServiceProvider sha1 = new System.Security.Cryptography.SHA1CryptoServiceProvider();
 
 
         byte[] bytecheckSum = sha1.ComputeHash(System.Text.Encoding.UTF8.GetBytes(rv));
@@ -187,7 +187,7 @@ public static Eco.UmlRt.IStateName NeverStarted = new Eco.ObjectImplementation.S
         return AppCompleteGenericCommon.Common.TruncHistoryStatus();
       }
       [UmlElementAttribute(Id="1464aa86-67d8-4643-a805-bd3c84c4b469")]
- public string FindSyncBlockWithDelete(string aTimeStr, string aLookForId)
+ public string FindSyncBlockWithDelete(ref string aTimeStr, string aLookForId)
       {
 
         DateTime aTime;

@@ -131,7 +131,7 @@ namespace AppCompleteGeneric
 
     public bool TwoFactorCodeCheck(string twoFactorUploadCode) 
     {
-        var s1 = twoFactorUploadCode.Replace(" ","");
+        var s1 = twoFactorUploadCode?.Replace(" ","");
         var s2 = _TwoFactorUploadCode.Replace(" ","");
         var s3 = _TwoFactorUploadCodeOld.Replace(" ","");
         if (!string.IsNullOrEmpty(s1) && !string.IsNullOrEmpty(s2))

@@ -107,7 +107,7 @@ namespace AppCompleteGenericCommon {
 		public static TypeDictionary LoadTypeDictionary() {
 			var xmldd = new TypeDictionary();
 
-			var x = new StreamReader(typeof(Common).Assembly.GetManifestResourceStream("AppCompleteGeneric.EcoDataTypes.xml"));
+			using var x = new StreamReader(typeof(Common).Assembly.GetManifestResourceStream("AppCompleteGeneric.EcoDataTypes.xml"));
 			var r = new TypeDictionaryReader();
 			var doc = new System.Xml.XmlDocument();
 			doc.Load(x);
@@ -409,7 +409,7 @@ namespace AppCompleteGenericCommon {
 				var files = Directory.GetFiles(rootpath, "*.*", SearchOption.AllDirectories);
 				foreach (var f in files) {
 					if (Path.GetExtension(f).ToLower() == ".delete") {
-						var targetfilename = f.Replace(rootpath, targetrootpath).ToLower().Replace(".delete", ""); 
+						var targetfilename = Path.ChangeExtension(f.Replace(rootpath, targetrootpath), null); 
 						if (File.Exists(targetfilename)) {
 							try {
 								File.Delete(targetfilename);
@@ -528,13 +528,13 @@ namespace AppCompleteGenericCommon {
 							count++;
 						}
 						Common.CentralLogging("Start Arguments taken from : " + f);
-						Common.CentralLogging("Start Arguments are : " + xresult);
+						Common.CentralLogging("Start Arguments are : " + string.Join(" ", xresult));
 						return xresult;
 					}
 			} else {
 				Common.CentralLogging("Missing setting file : " + f);
 			}
-			Common.CentralLogging("Start Arguments are : " + args);
+			Common.CentralLogging("Start Arguments are : " + string.Join(" ", args));
 			return args; 
 		}
 

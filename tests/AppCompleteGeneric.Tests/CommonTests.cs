@@ -33,7 +33,9 @@ namespace AppCompleteGeneric.Tests
                 Assert.Equal("answer GetRecentlyUpdated", app.GetRecentlyUpdated());
                 Assert.Equal("answer GetManifestRowsForCacheModule 3", app.GetManifestRowsForCacheModule(3));
                 Assert.Equal("answer TruncHistoryStatus", app.TruncHistoryStatus());
-                Assert.Equal("answer FindSyncBlockWithDelete 2024-01-01 id7", app.FindSyncBlockWithDelete("2024-01-01", "id7"));
+                var time = "2024-01-01";
+                Assert.Equal("answer FindSyncBlockWithDelete 2024-01-01 id7", app.FindSyncBlockWithDelete(ref time, "id7"));
+                Assert.Equal("2024-05-06 00:00:00.000", time);
                 Assert.Equal("answer FindSyncBlockWithDelete t id", Common.FindSyncBlockWithDelete("t", out var lasttime, "id"));
                 Assert.Equal(new DateTime(2024, 5, 6), lasttime);
                 Assert.Equal("answer GetSpecificSyncBlockForDebug A2 1", Common.GetSpecificSyncBlockForDebug("A2", 1));
@@ -70,7 +72,6 @@ namespace AppCompleteGeneric.Tests
 
     public class CommonSettingsTests : IDisposable
     {
-        // Lower case: MirrorFilesFrom lowers the path of a .delete marker's target.
         private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "common" + Guid.NewGuid().ToString("n"))).FullName;
         private readonly string currentDirectory = Directory.GetCurrentDirectory();
 
@@ -227,14 +228,14 @@ namespace AppCompleteGeneric.Tests
             File.WriteAllText(Path.Combine(target, "web.config"), "<configuration/>");
             File.WriteAllText(Path.Combine(source, "area", "web.config"), "<area/>");
             var webConfigTime = File.GetLastWriteTimeUtc(Path.Combine(target, "web.config"));
-            File.WriteAllText(Path.Combine(source, "gone.txt.delete"), "");
-            File.WriteAllText(Path.Combine(target, "gone.txt"), "old");
+            File.WriteAllText(Path.Combine(source, "Gone.txt.delete"), "");
+            File.WriteAllText(Path.Combine(target, "Gone.txt"), "old");
 
             Common.MirrorFilesFrom(source + Path.DirectorySeparatorChar, target, out var info);
 
             Assert.Equal("new", File.ReadAllText(Path.Combine(target, "bin", "new.dll")));
             Assert.Equal("target", File.ReadAllText(Path.Combine(target, "older.txt")));
-            Assert.False(File.Exists(Path.Combine(target, "gone.txt")));
+            Assert.False(File.Exists(Path.Combine(target, "Gone.txt")));
             Assert.Equal(webConfigTime, File.GetLastWriteTimeUtc(Path.Combine(target, "web.config")));
             Assert.Contains(info, i => i.Contains("web.config was found to be unchanged"));
             Assert.Equal("<area/>", File.ReadAllText(Path.Combine(target, "area", "web.config")));
@@ -252,6 +253,8 @@ namespace AppCompleteGeneric.Tests
         public void StartArgumentsComeFromTheOverrideFile()
         {
             Directory.SetCurrentDirectory(folder);
+            var logged = new List<string>();
+            Common.LoggingHook = (sender, e) => logged.Add(e.Message);
             var given = new[] { "-port", "5000" };
             Assert.Same(given, Common.ConsiderArgsInAppDataFile(given));
 
@@ -263,6 +266,8 @@ namespace AppCompleteGeneric.Tests
 
             File.WriteAllText(InFolder("App_Data", "CommandLineOverride.xml"), "<args><arg>port</arg><arg>80</arg></args>");
             Assert.Equal(new[] { "-port", "-80" }, Common.ConsiderArgsInAppDataFile(given));
+            Assert.Contains("Start Arguments are : -port 5000", logged);
+            Assert.Contains("Start Arguments are : -port -80", logged);
         }
 
         [Fact]

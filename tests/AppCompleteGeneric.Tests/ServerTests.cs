@@ -41,6 +41,7 @@ namespace AppCompleteGeneric.Tests
             Assert.True(settings.TwoFactorCodeCheck(code));
             Assert.True(settings.TwoFactorCodeCheck(code.Replace(" ", "")));
             Assert.False(settings.TwoFactorCodeCheck(""));
+            Assert.False(settings.TwoFactorCodeCheck(null));
             Assert.False(settings.TwoFactorCodeCheck("1 2 3 4 5"));
 
             settings.TwoFactorCodeForceNewCode();
